@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class objTranslate : MonoBehaviour {
+    public string e;
+	void Start () {
+        if (arg.lang == "eng")
+        {
+            GetComponent<Text>().text = "" + e;
+        }
+    }
+}
