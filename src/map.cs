@@ -19,6 +19,8 @@ public class map : MonoBehaviour {
 	string[] locArray = new string[] {"Развалины", "Торговый центр", "Завод", "Музей", "Аэропорт", "Военный городок", "Лес"};
 	string[] locArrayENG = new string[] {"Ruin", "Shopping center", "Factory", "Museum", "Airport", "Military base", "Forest"};
 	void Start () {
+		if (arg.lang == "rus")
+			locationText1.text = locArray[arg.i.loc];
 		if (arg.lang == "eng")
 			locationText1.text = locArrayENG[arg.i.loc];
 		i = 0;

@@ -84,7 +84,7 @@ public void buyArm6() {
 // The highest tier: level 13 and 15000 caps for armor 5.
 if (arg.i.cups >= 15000 && arg.i.lvl > 12) {
 arg.i.cups -= 15000;
-arg.myArm.name = "Укреплённый комбез";
+arg.myArm.name = "Силовая броня Т-59";
 arg.myArm.n = 6;
 arg.myArm.slots = 7;
 arg.myArm.armor = 5;

@@ -19,8 +19,8 @@ public class shopGun : MonoBehaviour {
 		}
 	}
 	public void buyAmmo(){
-		if (arg.i.cups>=5*arg.myGun.damage) {
-			arg.i.cups-=5*arg.myGun.damage;
+		if (arg.i.cups>=6*arg.myGun.damage) {
+			arg.i.cups-=6*arg.myGun.damage;
 			arg.i.ammo+=100;
 			gameObject.GetComponent<sounds>().buy();
 		} else gameObject.GetComponent<sounds>().noMoney();
