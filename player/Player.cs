@@ -14,7 +14,7 @@ using UnityEngine.UI;
 public class Player {
 	List<GameObject> objects = new List<GameObject>();
 	List<MonoBehaviour> notStarted = new List<MonoBehaviour>();
-	List<(string key, string value)> shown = new List<(string, string)>();
+	Dictionary<string, string> shown = new Dictionary<string, string>();
 	bool loaded;
 
 	public string scene { get; private set; }
@@ -133,20 +133,19 @@ public class Player {
 
 	// At a scene's load, every object's state; otherwise only what changed, a line each.
 	void Report() {
-		var now = objects.SelectMany(o => State(o).Select(p => (key: o.name + p.property, p.value))).ToList();
+		var states = objects.Select(o => (o.name, properties: State(o).ToList())).ToList();
+		var now = states.SelectMany(o => o.properties.Select(p => (key: o.name + p.property, p.value))).ToList();
 		if (loaded) {
 			Console.WriteLine("== " + scene);
-			foreach (var o in objects) {
-				var properties = State(o).Where(p => p != (" scale", "1")).Select(p => (p.property + " " + p.value).Trim());
-				Console.WriteLine(o.name + ": " + string.Join(", ", properties));
+			foreach (var (name, properties) in states) {
+				Console.WriteLine(name + ": " + string.Join(", ", properties.Where(p => p != (" scale", "1")).Select(p => (p.property + " " + p.value).Trim())));
 			}
 		} else {
-			var before = shown.ToDictionary(p => p.key, p => p.value);
 			foreach (var (key, value) in now) {
-				if (!before.TryGetValue(key, out var old) || old != value) Console.WriteLine(key + ": " + value);
+				if (!shown.TryGetValue(key, out var old) || old != value) Console.WriteLine(key + ": " + value);
 			}
 		}
-		shown = now;
+		shown = now.ToDictionary(p => p.key, p => p.value);
 		loaded = false;
 	}
 
