@@ -7,14 +7,14 @@ public class dateSaver : MonoBehaviour {
 
 	[System.Serializable]
 	public class dateSave{
-		public static DateTime newDate = System.DateTime.Now;
+		public static DateTime newDate => System.DateTime.Now;
 		public string data = newDate + "";
 	}
 
 	void Start () {
 		dateSave d1 = new dateSave();
 		dateSave d2 = new dateSave();
-		d2 = JsonUtility.FromJson<dateSave>(PlayerPrefs.GetString("dateSave"));
+		d2 = JsonUtility.FromJson<dateSave>(PlayerPrefs.GetString("dateSave")) ?? d2;
 
 		TimeSpan s = Convert.ToDateTime(d1.data) - Convert.ToDateTime(d2.data);
 
@@ -22,7 +22,7 @@ public class dateSaver : MonoBehaviour {
 	 int hours = s.Hours;
  	int minutes = s.Minutes;
  	int seconds = s.Seconds;
- 	int number = hours * 216000 + minutes * 60 + seconds;
+ 	int number = days * 86400 + hours * 3600 + minutes * 60 + seconds;
 	}
 	void FixedUpdate () {
 		dateSave d1 = new dateSave();

@@ -259,8 +259,8 @@ if (arg.haveAds != "No" && arg.i.ads > 45) { //показ рекламы пос�
     }
     arg.i.ads = 0;
 } 
-// Costs 3 health when either hunger or thirst is exactly zero after today's drop.
-if (arg.i.hung == 0 | arg.i.thirst == 0) arg.i.hp -= 3;//штраф за голод
+// Costs 3 health when either hunger or thirst is zero or below after today's drop.
+if (arg.i.hung <= 0 | arg.i.thirst <= 0) arg.i.hp -= 3;//штраф за голод
         // Each day with ammo spends 7 to 9 rounds and loots caps scaled by the gun's damage; the
         // count is clamped at zero, so 5 rounds become 0.
         if (arg.i.ammo > 0) {//патроны - потеря патронов
@@ -395,7 +395,7 @@ if (arg.myArm.n != 3) arg.i.rad += r(0,2); // облучение в одежде
                             arg.i.ads = 0;
                         }
 
-                        if (arg.i.hung == 0 | arg.i.thirst == 0) arg.i.hp -= 3;//штраф за голод
+                        if (arg.i.hung <= 0 | arg.i.thirst <= 0) arg.i.hp -= 3;//штраф за голод
                         if (arg.i.ammo > 0) {//патроны - потеря патронов
                             arg.i.ammo -= r(7, 10);
                             arg.i.cups += r(1, arg.myGun.damage / 2);  //мародёрство с убитых патронами

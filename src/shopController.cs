@@ -50,7 +50,8 @@ public class shopController : MonoBehaviour
 	{
 		if (Advertisements.IsReady("rewardedVideo") && arg.haveAds != "No")
 		{
-			Advertisements.Show("rewardedVideo");
+			Advertisements.Show("rewardedVideo", new ShowOptions { resultCallback = result => {
+			if (result != ShowResult.Finished) return;
 			int result1=UnityEngine.Random.Range(0,2);
 			if(result1==0&&arg.i.canned>=3)
 			{
@@ -76,6 +77,7 @@ public class shopController : MonoBehaviour
 				if(arg.lang=="eng"){		gameObject.GetComponent<research>().nd("I begged, and I was given 1 water bottle.");}
 				arg.i.water++;
 			}
+			}});
 		}
 		else
 		{

@@ -44,6 +44,23 @@ public class ExploreTests : GameTest {
 	}
 
 	[Fact]
+	public void StarvingCostsThreeHealthEveryDay() {
+		OpenMain();
+		arg.myBag.slots = 100;
+		foreach (var lang in new[] { "eng", "rus" }) {
+			arg.lang = lang;
+			arg.i.hp = 110;
+			arg.i.hung = 0;
+			for (int day = 0; day < 10; day++) {
+				arg.i.rad = 0;
+				Play("research.researchWasteland", "wait 60");
+			}
+			// A day costs 0 to 3 health and starving 3 more, so ten days cost 30 only if every roll is 0.
+			Assert.InRange(arg.i.hp, 110 - 60, 110 - 31);
+		}
+	}
+
+	[Fact]
 	public void LevelUpNeedsMoreThanSixHundredTimesTheLevelAndRefillsHealth() {
 		OpenMain();
 		arg.i.lvl = 2;

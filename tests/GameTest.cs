@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -32,6 +33,7 @@ public abstract class GameTest {
 		arg.myBag = new arg.bag("Потёртая сумка", 2, 0);
 		arg.myArm = new arg.arm("Комбез", 0, 0, 0);
 		radio.r = null;
+		Advertisement.result = ShowResult.Finished;
 	}
 
 	// The main scene with a hero as character creation leaves one, all points spent.

@@ -2,6 +2,7 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 public class ShopTests : GameTest {
@@ -110,6 +111,9 @@ public class ShopTests : GameTest {
 		Assert.True(Shown("SceneController.obj[0]"));
 		Assert.False(Shown("SceneController.obj[3]"));
 		arg.i.canned = arg.i.water = 0;
+		Play("shopController.reklama");
+		Assert.Equal((1, 100f), (arg.i.canned + arg.i.water, arg.i.hp));
+		Advertisement.result = ShowResult.Skipped;
 		Play("shopController.reklama");
 		Assert.Equal((1, 100f), (arg.i.canned + arg.i.water, arg.i.hp));
 	}

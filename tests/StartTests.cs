@@ -152,6 +152,7 @@ public class StartTests : GameTest {
 		var text = process.StandardOutput.ReadToEnd();
 		process.WaitForExit();
 		Assert.Equal(0, process.ExitCode);
+		Assert.Equal("", errors.Result);
 		return text;
 	}
 }
