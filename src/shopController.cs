@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Advertisements;
-using Advertisements = UnityEngine.Advertisements.Advertisement;
 
 public class shopController : MonoBehaviour
 {
@@ -36,9 +35,9 @@ public class shopController : MonoBehaviour
 
 	void Awake()
 	{
-		if (Advertisements.isSupported)
+		if (Advertisement.isSupported)
 		{
-			Advertisements.Initialize("YOUR_GAME_ID");
+			Advertisement.Initialize("YOUR_GAME_ID");
 		}
 		else
 		{
@@ -48,9 +47,9 @@ public class shopController : MonoBehaviour
 
 	public void reklama()
 	{
-		if (Advertisements.IsReady("rewardedVideo") && arg.haveAds != "No")
+		if (Advertisement.IsReady("rewardedVideo") && arg.haveAds != "No")
 		{
-			Advertisements.Show("rewardedVideo", new ShowOptions { resultCallback = result => {
+			Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = result => {
 			if (result != ShowResult.Finished) return;
 			int result1=UnityEngine.Random.Range(0,2);
 			if(result1==0&&arg.i.canned>=3)
