@@ -62,12 +62,12 @@ public class arg : MonoBehaviour {
 		public int price;
 		public int num;
 
-		public gun (string n, int d, int w, int p, int n_) {
-			this.name = n;
-			this.damage = d;
-			this.weight = w;
-			this.price = p;
-			this.num = n_;
+		public gun (string name, int damage, int weight, int price, int num) {
+			this.name = name;
+			this.damage = damage;
+			this.weight = weight;
+			this.price = price;
+			this.num = num;
 		}
 	}
 	[System.Serializable]
@@ -77,10 +77,10 @@ public class arg : MonoBehaviour {
 		public int price;
 		public int num;
 
-		public bag (string n, int w, int n_) {
-			this.name = n;
-			this.slots = w;
-			this.num = n_;
+		public bag (string name, int slots, int num) {
+			this.name = name;
+			this.slots = slots;
+			this.num = num;
 		}
 	}
 	[System.Serializable]
@@ -90,11 +90,11 @@ public class arg : MonoBehaviour {
 		public int slots;
 		public int armor;
 
-		public arm (string na, int n_, int w, int a) {
-			this.name = na;
-			this.n = n_;
-			this.slots = w;
-			this.armor = a;
+		public arm (string name, int n, int slots, int armor) {
+			this.name = name;
+			this.n = n;
+			this.slots = slots;
+			this.armor = armor;
 		}
 	}
 

@@ -8,7 +8,7 @@ public class setl : MonoBehaviour
     public GameObject prize;
     public GameObject noticeAlarm;
     public GameObject notice;
-    private int settlers_;
+    private int freeSettlers;
     private string[] settlersDo = { "Земледелие", "Мародёрство", "Рейдерство" };
     private string[] settlersDoEng = { "Agriculture", "Marauding", "Raiding" };
     public void noticeOn()
@@ -54,8 +54,8 @@ public class setl : MonoBehaviour
         t[2].text = "" + arg.i.defence_settlers + "";
         t[3].text = "" + arg.i.food_settlers + "";
         t[4].text = "" + arg.i.trade_settlers + "";
-        settlers_ = arg.i.settlers - arg.i.damage_settlers - arg.i.defence_settlers - arg.i.food_settlers - arg.i.trade_settlers;
-        t[0].text = "" + settlers_ + "/" + arg.i.settlers + "";
+        freeSettlers = arg.i.settlers - arg.i.damage_settlers - arg.i.defence_settlers - arg.i.food_settlers - arg.i.trade_settlers;
+        t[0].text = "" + freeSettlers + "/" + arg.i.settlers + "";
         t[5].text = settlersDo[arg.i.settlersDo];
         t[6].text = "" + arg.i.day_s + "/30";
         if (arg.lang == "eng")
@@ -65,19 +65,19 @@ public class setl : MonoBehaviour
     }
     public void plus(int k)
     {
-        if (k == 0 && settlers_ >= 1 && arg.i.settlers > arg.i.damage_settlers)
+        if (k == 0 && freeSettlers >= 1 && arg.i.settlers > arg.i.damage_settlers)
         {
             arg.i.damage_settlers += 1;
         }
-        if (k == 1 && settlers_ >= 1 && arg.i.settlers > arg.i.defence_settlers)
+        if (k == 1 && freeSettlers >= 1 && arg.i.settlers > arg.i.defence_settlers)
         {
             arg.i.defence_settlers += 1;
         }
-        if (k == 2 && settlers_ >= 1 && arg.i.settlers > arg.i.food_settlers)
+        if (k == 2 && freeSettlers >= 1 && arg.i.settlers > arg.i.food_settlers)
         {
             arg.i.food_settlers += 1;
         }
-        if (k == 3 && settlers_ >= 1 && arg.i.settlers > arg.i.trade_settlers)
+        if (k == 3 && freeSettlers >= 1 && arg.i.settlers > arg.i.trade_settlers)
         {
             arg.i.trade_settlers += 1;
         }

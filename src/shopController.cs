@@ -51,26 +51,26 @@ public class shopController : MonoBehaviour
 		{
 			Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = result => {
 			if (result != ShowResult.Finished) return;
-			int result1=UnityEngine.Random.Range(0,2);
-			if(result1==0&&arg.i.canned>=3)
+			int item=UnityEngine.Random.Range(0,2);
+			if(item==0&&arg.i.canned>=3)
 			{
 				if(arg.lang=="rus"){		gameObject.GetComponent<research>().nd("Торговцам не понравилось то, чем я занимаюсь. Я потерял 10 HP.");}
 				if(arg.lang=="eng"){		gameObject.GetComponent<research>().nd("Traders did not like what I do. I lost 10 HP.");}
 				arg.i.hp-=10;
 			}
-			if(result1==1&&arg.i.water>=3)
+			if(item==1&&arg.i.water>=3)
 			{
 				if(arg.lang=="rus"){		gameObject.GetComponent<research>().nd("Торговцам не понравилось то, чем я занимаюсь. Я потерял 10 HP.");}
 				if(arg.lang=="eng"){		gameObject.GetComponent<research>().nd("Traders did not like what I do. I lost 10 HP.");}
 				arg.i.hp-=10;
 			}
-			if(result1==0&&arg.i.canned<3)
+			if(item==0&&arg.i.canned<3)
 			{
 				if(arg.lang=="rus"){		gameObject.GetComponent<research>().nd("Я попрошайничал, и мне дали 1 консерву.");}
 				if(arg.lang=="eng"){		gameObject.GetComponent<research>().nd("I begged, and I was given 1 can.");}
 				arg.i.canned++;
 			}
-			if(result1==1&&arg.i.water<3)
+			if(item==1&&arg.i.water<3)
 			{
 				if(arg.lang=="rus"){		gameObject.GetComponent<research>().nd("Я попрошайничал, и мне дали 1 бутылку воды.");}
 				if(arg.lang=="eng"){		gameObject.GetComponent<research>().nd("I begged, and I was given 1 water bottle.");}
