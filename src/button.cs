@@ -10,7 +10,6 @@ public class button : MonoBehaviour {
     }
     private float r(int a, int b)
     {
-        float i = Random.Range(a, b);
-        return i;
+        return Random.Range(a, b);
     }
 }

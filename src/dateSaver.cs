@@ -25,7 +25,6 @@ public class dateSaver : MonoBehaviour {
  	int number = days * 86400 + hours * 3600 + minutes * 60 + seconds;
 	}
 	void FixedUpdate () {
-		dateSave d1 = new dateSave();
-		PlayerPrefs.SetString("dateSave", JsonUtility.ToJson(d1));
+		PlayerPrefs.SetString("dateSave", JsonUtility.ToJson(new dateSave()));
 	}
 }

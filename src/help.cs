@@ -20,7 +20,6 @@ public class help : MonoBehaviour {
     }
     private int r(int a, int b)
     {
-        int i = Random.Range(a, b);
-        return i;
+        return Random.Range(a, b);
     }
 }

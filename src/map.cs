@@ -207,8 +207,8 @@ public class map : MonoBehaviour {
 	}
 
 	void minus() {
-		arg.i.hung -= Random.Range(45,(71));
-		arg.i.thirst -= Random.Range(40,(71));
+		arg.i.hung -= Random.Range(45,71);
+		arg.i.thirst -= Random.Range(40,71);
 	}
 
 	public void changeLocation() {

@@ -155,7 +155,7 @@ if (arg.i.hp <= 0) {
             timer = 0;
         }
         // Rounds to three decimals, so 0.73512 shows as 0.735.
-        timer_text.text = "" + (float) Math.Round(timer, 3) + "";
+        timer_text.text = "" + Math.Round(timer, 3) + "";
 
 
                 if (arg.lang == "rus") {
@@ -511,8 +511,7 @@ GetComponent<AudioSource>().clip = button;
 /// value.
 /// </summary>
 private int r (int a, int b) {
-    int x = UnityEngine.Random.Range(a, b);
-    return x;
+    return UnityEngine.Random.Range(a, b);
 }
 
 //таймер

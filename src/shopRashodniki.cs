@@ -148,8 +148,7 @@ public class shopRashodniki : MonoBehaviour {
 		gameObject.GetComponent<AudioSource>().Play();
 	}
 	int r(int a, int b){
-		int i=Random.Range(a,b);
-		return i;
+		return Random.Range(a,b);
 	}
 
 
